@@ -161,6 +161,7 @@ namespace GarteLin.Minenor.Common
 
         private void Login()
         {
+            SetConnectionString();
             FrmLogin dlg = new FrmLogin();
             if (dlg.ShowDialog() != DialogResult.OK)
             {

@@ -705,7 +705,7 @@ namespace GarteLin.Minenor.Common
             }
             catch (Exception E)
             {
-                if (E.Message.IndexOf("'FrmMain'") < 0)
+                if (E.Message.IndexOf("FrmMain'") < 0)
                 {
                     System.Windows.Forms.MessageBox.Show(E.Message);
                 }

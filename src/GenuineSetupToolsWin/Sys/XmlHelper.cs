@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using System.Data;
-using GarteLin.Minenor.Common.StringEncoding;
 using GarteLin.Minenor.Common.LicUtil;
 using System.Xml.Linq;
 

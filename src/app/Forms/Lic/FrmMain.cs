@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 
 using GarteLin.Minenor.Common.BaseWCF;
+using GarteLin.Minenor.Common.LicUtil;
 
 namespace GarteLin.Minenor.Common
 {
