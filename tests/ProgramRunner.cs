@@ -13,6 +13,23 @@ namespace GenuineSetupTools.Tests
     /// Drives FrmMain as Program.Main builds it: answers the login dialog and the message boxes
     /// (OK to each, its text kept in Messages), and reaches the form's controls by their field names.
     /// </summary>
+    /// <summary>The stand-in servers (stubs/SetupSvcStub), started once in this process.</summary>
+    public static class StandIn
+    {
+        private static SetupSvcStub.Store s_Store;
+
+        public static SetupSvcStub.Store Start()
+        {
+            if (s_Store == null) s_Store = SetupSvcStub.Program.Start();
+            return s_Store;
+        }
+
+        public static System.Data.DataTable Table(string database, string table)
+        {
+            return Start().Database(database).Tables[table];
+        }
+    }
+
     public class ProgramRunner : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
@@ -41,7 +58,8 @@ namespace GenuineSetupTools.Tests
                     f.Controls["txtPassword"].Text = m_Password;
                     ((CheckBox)f.Controls["chkOffline"]).Checked = m_Offline;
                     m_UserID = null;   // answer once; a refused login leaves the dialog open
-                    ((Button)f.Controls["btnOK"]).PerformClick();
+                    Button ok = (Button)f.Controls["btnOK"];
+                    f.BeginInvoke((Action)ok.PerformClick);   // after this tick, so the timer answers its messages
                 }
                 else if (f.GetType().Name == "FrmLogin" && Messages.Count > 0)
                 {
@@ -86,6 +104,35 @@ namespace GenuineSetupTools.Tests
             DataGridView grid = (DataGridView)sheet.Controls[0];
             grid.ClearSelection();
             foreach (int row in rows) grid.Rows[row].Selected = true;
+        }
+
+        /// <summary>Clicks a sheet cell as a user does.</summary>
+        public static void UserClick(AKSpreadFarPoint sheet, int row, int col)
+        {
+            DataGridView grid = (DataGridView)sheet.Controls[0];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
+        }
+
+        /// <summary>
+        /// Types the site's two connections (stand-in SQL Server) into tab 1's grid and opens tab 2,
+        /// which picks the operation and business connections.
+        /// </summary>
+        public void Connect()
+        {
+            StandIn.Start();
+            var setting = Sheet("SSSetting");
+            string[][] rows = { new[] { "SITE_OPER", "site_oper" }, new[] { "SITE", "site_bis" } };
+            for (int i = 0; i < rows.Length; i++)
+            {
+                UserEdit(setting, i, "Alias", rows[i][0]);
+                UserEdit(setting, i, "Server", "127.0.0.1");
+                UserEdit(setting, i, "DB", rows[i][1]);
+                UserEdit(setting, i, "ID", "sa");
+                UserEdit(setting, i, "PW", "pw");
+            }
+            Get<TabControl>("tabMain").SelectedIndex = 1;
+            Application.DoEvents();
         }
 
         public void Dispose()

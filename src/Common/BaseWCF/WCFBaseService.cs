@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.ServiceModel;
+using System.Threading;
 using GarteLin.Minenor.Common.BaseWCF;
 
 namespace GarteLin.Minenor.Common
@@ -39,6 +40,9 @@ namespace GarteLin.Minenor.Common
         public DataSet ExecuteDs(string strConnectionString, string strQuery, int intCommandTimeout)
         {
             IBisBaseService channel = m_Factory.CreateChannel();
+            // 화면 스레드의 SynchronizationContext 로 응답을 기다리면 (Mono) 멈추므로 호출 동안 비운다.
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 DataSet ds = channel.ExecuteDs(strConnectionString, strQuery, intCommandTimeout);
@@ -49,6 +53,10 @@ namespace GarteLin.Minenor.Common
             {
                 ((IClientChannel)channel).Abort();
                 throw;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
     }
