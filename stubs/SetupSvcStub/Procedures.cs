@@ -193,9 +193,9 @@ namespace SetupSvcStub
             DataSet result = Status(null);
             if (args[0] == "W1")
             {
-                // 업무DB: 데이터와 사용자 임시값 삭제
+                // 업무DB: 데이타 삭제 (법인 외 법인별 데이터), 사용자 임시값 삭제
+                if (tick(7)) CompanyTables(db, "").Where(t => t.TableName != "_TCACompany").ToList().ForEach(t => t.Rows.Clear());
                 if (tick(9)) Store.Table(db, "_TCAUserTempValue").Rows.Clear();
-                if (tick(5)) Store.Table(db, "_TCADataTemp").Rows.Clear();
                 return result;
             }
             // 운영DB: 체크된 작업 (패치일자, 메일, 마스타 사용자, 메뉴, 그룹, 권한)
@@ -264,7 +264,7 @@ namespace SetupSvcStub
             Apply(ds, system, root.Elements("DataBlock5"), new[] { "Dsn" }, all);
             foreach (XElement url in root.Elements("DataBlock4"))
             {
-                foreach (DataRow r in Rows(db, "_TDEVCust", "CustSeq", "ComFileUrl", "SvcFileUrl").Where(r => r["CustSeq"].ToString() == (string)url.Attribute("CustSeq")))
+                foreach (DataRow r in Rows(db, "_TDEVCust", CustColumns.Concat(new[] { "ComFileUrl", "SvcFileUrl" }).ToArray()).Where(r => r["CustSeq"].ToString() == (string)url.Attribute("CustSeq")))
                 {
                     r["ComFileUrl"] = (string)url.Attribute("ComFileUrl");
                     r["SvcFileUrl"] = (string)url.Attribute("SvcFileUrl");

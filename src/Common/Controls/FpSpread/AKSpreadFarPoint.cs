@@ -164,14 +164,11 @@ namespace GarteLin.Minenor.Common.Controls.FpSpread
         {
             get
             {
+                // 행 헤더로 선택한 행 (현재 셀 하나만으로는 선택으로 보지 않는다)
                 List<int> rows = new List<int>();
-                foreach (DataGridViewCell cell in m_Grid.SelectedCells)
-                {
-                    if (!rows.Contains(cell.RowIndex)) rows.Add(cell.RowIndex);
-                }
                 foreach (DataGridViewRow row in m_Grid.SelectedRows)
                 {
-                    if (!rows.Contains(row.Index)) rows.Add(row.Index);
+                    rows.Add(row.Index);
                 }
                 rows.Sort();
                 return rows;

@@ -89,6 +89,7 @@ namespace GarteLin.Minenor.Common
         
         private void btnConnInfoRefresh_Click(object sender, EventArgs e)
         {
+            IsLoadedCombo = false;
             LoadConnectionComboBox();
         }
 
@@ -580,7 +581,7 @@ namespace GarteLin.Minenor.Common
 
             for (int i = 0; i < SSLicDay.DataRowCnt; i++)
             {
-                if (SSLicDay.CellText(i, "DBName").Trim() == string.Empty) continue;
+                if (SSLicDay.CellText(i, "DBName").Trim() == string.Empty) { SSLicDay.RemoveRows(i--); continue; }
                 object[] objrow = { "OK",SSLicDay.GetWorkingTag(i)
                                     ,SSLicDay.CellText(i,"CompanySeq")
                                     ,SSLicDay.CellText(i,"DBType")
