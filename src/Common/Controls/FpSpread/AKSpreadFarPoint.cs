@@ -76,10 +76,7 @@ namespace GarteLin.Minenor.Common.Controls.FpSpread
             DataGridViewColumn col;
             if (cellType == enumCellType.CheckBox)
             {
-                DataGridViewCheckBoxColumn colCheck = new DataGridViewCheckBoxColumn();
-                colCheck.TrueValue = "1";
-                colCheck.FalseValue = "0";
-                col = colCheck;
+                col = new DataGridViewCheckBoxColumn();
             }
             else
             {
@@ -153,7 +150,7 @@ namespace GarteLin.Minenor.Common.Controls.FpSpread
                 {
                     foreach (DataGridViewCell cell in m_Grid.Rows[ii].Cells)
                     {
-                        if (cell.Value != null && cell.Value.ToString() != string.Empty) return ii + 1;
+                        if (Equals(cell.Value, true) || (cell.Value is string && (string)cell.Value != string.Empty)) return ii + 1;
                     }
                 }
                 return 0;
@@ -183,7 +180,9 @@ namespace GarteLin.Minenor.Common.Controls.FpSpread
             m_IsCodeChange = true;
             try
             {
-                m_Grid.Rows[intRow].Cells[strFieldName].Value = (objValue == null || objValue == DBNull.Value) ? string.Empty : objValue.ToString();
+                string strValue = (objValue == null || objValue == DBNull.Value) ? string.Empty : objValue.ToString();
+                // 체크박스 컬럼은 "1"/"0" 을 체크 여부로 가진다
+                m_Grid.Rows[intRow].Cells[strFieldName].Value = IsCheckBox(strFieldName) ? (object)(strValue == "1") : strValue;
             }
             finally
             {
@@ -194,11 +193,16 @@ namespace GarteLin.Minenor.Common.Controls.FpSpread
         public string CellText(int intRow, string strFieldName)
         {
             object objValue = m_Grid.Rows[intRow].Cells[strFieldName].Value;
-            if (m_Grid.Columns[strFieldName] is DataGridViewCheckBoxColumn)
+            if (IsCheckBox(strFieldName))
             {
-                return (objValue != null && (objValue.ToString() == "1" || objValue.ToString() == bool.TrueString)) ? "1" : "0";
+                return Equals(objValue, true) ? "1" : "0";
             }
             return objValue == null ? string.Empty : objValue.ToString();
+        }
+
+        private bool IsCheckBox(string strFieldName)
+        {
+            return m_Grid.Columns[strFieldName] is DataGridViewCheckBoxColumn;
         }
 
         public void SetWorkingTag(int intRow, string strWorkingTag)
