@@ -25,6 +25,26 @@ namespace GenuineSetupTools.Tests
         }
 
         [Fact]
+        public void Login_Cancel_EndsTheProgramWithoutAMessage()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                {
+                    shown.Add(f.GetType().Name);
+                    f.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            typeof(GarteLin.Minenor.Common.FrmMain).Assembly.EntryPoint.Invoke(null, null);
+            timer.Stop();
+
+            Assert.Equal("FrmLogin", shown.Distinct().Single());
+        }
+
+        [Fact]
         public void Login_WrongPassword_KeepsTheDialogOpenWithTheServersMessage()
         {
             StandIn.Start();
