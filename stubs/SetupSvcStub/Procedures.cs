@@ -136,7 +136,7 @@ namespace SetupSvcStub
                 Query(ds, cust.Rows.Cast<DataRow>().Where(r => args[0] == "Q1" || r["SiteInit"].ToString() == args[5]), new string[0], CustColumns);
                 return ds;
             }
-            string siteInit = args[5], name = args[6], custSeq = Util0(args[7]), guid = args[8];
+            string siteInit = args[5], name = args[6], custSeq = ZeroIsEmpty(args[7]), guid = args[8];
             if (siteInit.Trim() == string.Empty) return Status("사이트 이니셜을 입력하세요.");
             if (custSeq == string.Empty) custSeq = NextSeq(cust, "CustSeq");
             if (guid == string.Empty) guid = Guid.NewGuid().ToString().ToUpper();
@@ -152,7 +152,7 @@ namespace SetupSvcStub
             return Status(null, "CustSeq", custSeq, "CustName", name, "SiteInit", siteInit, "GUID", guid);
         }
 
-        private static string Util0(string value)
+        private static string ZeroIsEmpty(string value)
         {
             return (value ?? string.Empty).Trim() == "0" ? string.Empty : (value ?? string.Empty).Trim();
         }
@@ -184,7 +184,7 @@ namespace SetupSvcStub
                     Result(ds, "PatchDate").Rows.Add(patchRow == null ? "" : patchRow["PatchDate"]);
                     return ds;
                 case "P1":
-                    if (Util0(custSeq) == string.Empty) return Status("고객번호가 없습니다.");
+                    if (ZeroIsEmpty(custSeq) == string.Empty) return Status("고객번호가 없습니다.");
                     if (patchRow == null) patchRow = patch.Rows.Add(custSeq);
                     patchRow["PatchDate"] = args[16];
                     envRow.ItemArray = new object[] { args[13], args[14], args[15] };

@@ -64,7 +64,6 @@ namespace GarteLin.Minenor.Common.Controls.FpSpread
         public void SheetInit()
         {
             m_Columns.Clear();
-            m_Grid.Columns.Clear();
         }
 
         public void AddItem(string strHeaderText, string strDataBlock, string strFieldName, string strCodeHelp, string strCodeHelpDefault,
@@ -87,7 +86,6 @@ namespace GarteLin.Minenor.Common.Controls.FpSpread
             }
             col.HeaderText = strHeaderText;
             col.Name = strFieldName;
-            col.DataPropertyName = strFieldName;
             col.Width = (int)dblWidth;
             col.Visible = strHidden != "HID";
             col.ReadOnly = isReadOnly;
