@@ -2,7 +2,6 @@
 // /SetupSvc/, patch: patch_oper/patch_bis at port 80 /setupsvc/), over WCF with the program's
 // own contract. The connection string's first field names the database, the query text
 // ("proc 'a','b',...") the procedure and its arguments.
-using System;
 using System.Data;
 using System.ServiceModel;
 using GarteLin.Minenor.Common.BaseWCF;
@@ -21,10 +20,7 @@ namespace SetupSvcStub
 
         public DataSet ExecuteDs(string strConnectionString, string strQuery, int intCommandTimeout)
         {
-            string[] call = Store.ParseCall(strQuery);
-            string[] args = new string[call.Length - 1];
-            Array.Copy(call, 1, args, 0, args.Length);
-            return m_Store.Call(strConnectionString.Split('|')[0], call[0], args);
+            return m_Store.Call(strConnectionString.Split('|')[0], Store.ParseCall(strQuery));
         }
 
         /// <summary>Serves the store at this address (one host an address).</summary>

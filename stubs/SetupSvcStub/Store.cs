@@ -51,17 +51,17 @@ namespace SetupSvcStub
             return dt;
         }
 
-        /// <summary>Runs a procedure on a database; one caller at a time.</summary>
-        public DataSet Call(string database, string procedure, string[] args)
+        /// <summary>Runs a parsed call (ParseCall: procedure, then its arguments) on a database; one caller at a time.</summary>
+        public DataSet Call(string database, string[] call)
         {
             Procedures.Procedure proc;
-            if (!Procedures.All.TryGetValue(procedure, out proc))
+            if (!Procedures.All.TryGetValue(call[0], out proc))
             {
-                throw new Exception("Could not find stored procedure '" + procedure + "'.");
+                throw new Exception("Could not find stored procedure '" + call[0] + "'.");
             }
             lock (this)
             {
-                return proc(Database(database), args);
+                return proc(Database(database), call.Skip(1).ToArray());
             }
         }
 

@@ -187,9 +187,7 @@ namespace SetupSvcStub
             MemoryStream reply = new MemoryStream();
             try
             {
-                string[] args = new string[call.Length - 1];
-                Array.Copy(call, 1, args, 0, args.Length);
-                DataSet ds = m_Store.Call(database, call[0], args);
+                DataSet ds = m_Store.Call(database, call);
                 for (int i = 0; i < ds.Tables.Count; i++)
                 {
                     WriteTable(reply, ds.Tables[i]);
