@@ -63,7 +63,7 @@ namespace GenuineSetupTools.Tests
                 run.Click(3, "btnLicenseNew");
                 // a DSN without an alias in tab 1 has no DBName and is left out of the licence
                 string[] day = Rows(run.Sheet("SSLicDay"), "CompanySeq", "DBType", "DSN", "DBName").Where(d => !d.EndsWith(":")).ToArray();
-                string[] types = Rows(run.Sheet("SSLicUserType"), "UserType", "UserTypeSeq", "PgmCnt");
+                string[] types = Rows(run.Sheet("SSLicUserType"), "UserType", "UserTypeSeq", "FullAccess", "PgmCnt", "EnablePgm");
                 string key = run.Get<TextBox>("txtLicenseKey").Text;
                 run.Click(3, "btnLicenseSave");
 
@@ -76,7 +76,9 @@ namespace GenuineSetupTools.Tests
                 run.Click(3, "btnLicenseQuery");
                 Assert.Equal(day, Rows(run.Sheet("SSLicDay"), "CompanySeq", "DBType", "DSN", "DBName"));
                 Assert.All(Rows(run.Sheet("SSLicDay"), "StartDate", "EndDate"), d => Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + ":99991231", d));
-                Assert.Equal(types, Rows(run.Sheet("SSLicUserType"), "UserType", "UserTypeSeq", "PgmCnt"));
+                // the program lists of a new licence are kept: its types are not all-screen
+                Assert.Equal(new[] { "일반사용자:1:0:2:100,200", "조회사용자:2:0:1:200" }, types);
+                Assert.Equal(types, Rows(run.Sheet("SSLicUserType"), "UserType", "UserTypeSeq", "FullAccess", "PgmCnt", "EnablePgm"));
                 Assert.Equal("SITE_OPER, ", run.Get<TextBox>("txtInstallList").Text);
             }
         }

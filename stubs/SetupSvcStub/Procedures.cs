@@ -79,12 +79,15 @@ namespace SetupSvcStub
         {
             DataTable result = Result(ds, new[] { "Status", "Result" }.Concat(keys.Select(k => "Old" + k)).ToArray());
             List<object[]> answers = new List<object[]>();
+            List<DataRow> added = new List<DataRow>();
             foreach (XElement row in rows)
             {
                 string tag = (string)row.Attribute("WorkingTag");
                 Func<string, DataRow> find = prefix => table.Rows.Cast<DataRow>().FirstOrDefault(r => scope(r) && keys.All(k => r[k].ToString() == ((string)row.Attribute(prefix + k) ?? string.Empty)));
                 DataRow old = tag == "A" ? null : find("Old");
                 DataRow same = find(string.Empty);
+                // the procedure checks keys against the table as it was; a key sent twice in one call reaches the primary key
+                if (tag == "A" && added.Contains(same)) throw new Exception("Violation of PRIMARY KEY constraint. Cannot insert duplicate key in object '" + table.TableName + "'.");
                 string error = null;
                 if (tag != "A" && old == null) error = "데이터가 없습니다. (" + string.Join(",", keys.Select(k => (string)row.Attribute("Old" + k))) + ")";
                 else if (tag != "D" && same != null && same != old) error = "이미 등록된 키입니다. (" + string.Join(",", keys.Select(k => (string)row.Attribute(k))) + ")";
@@ -92,6 +95,7 @@ namespace SetupSvcStub
                 else
                 {
                     DataRow target = old ?? table.Rows.Add();
+                    if (old == null) added.Add(target);
                     foreach (XAttribute a in row.Attributes().Where(a => table.Columns.Contains(a.Name.LocalName))) target[a.Name.LocalName] = a.Value;
                 }
                 answers.Add(new object[] { error == null ? "OK" : "NG", error ?? string.Empty }
@@ -251,8 +255,7 @@ namespace SetupSvcStub
                 return ds;
             }
             XElement root = XElement.Parse(args[7]);
-            // SetDsnInfo 는 DataBlock3 을 두번 보낸다
-            IEnumerable<XElement> patchRows = root.Elements("DataBlock3").GroupBy(e => e.ToString()).Select(g => g.First());
+            IEnumerable<XElement> patchRows = root.Elements("DataBlock3");
             if (args[0] == "S1")
             {
                 Apply(ds, patch, patchRows, new[] { "PatchServerSeq" }, ofCust);

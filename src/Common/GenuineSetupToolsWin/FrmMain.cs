@@ -516,31 +516,6 @@ namespace GarteLin.Minenor.Common
                             + @"></DataBlock4>");
                 #endregion
 
-                #region SSPatch 에 대한 Xml 생성
-
-                for (int i = 0; i < SSPatch.DataRowCnt; i++)
-                {
-                    string chStatus = SSPatch.GetWorkingTag(i);
-                    if (chStatus != "")
-                    {
-                        sbTest.Append(@"<DataBlock3 "
-                            + @" WorkingTag=""" + chStatus + @""""
-                            + @" Status="""""
-                            + @" OldPatchServerSeq=""" + SSPatch.CellText(i, "OldPatchServerSeq") + @""""
-                            + @" PatchServerSeq=""" + SSPatch.CellText(i, "PatchServerSeq") + @""""
-                            + @" PatchServerName=""" + Util.CheckXml(SSPatch.CellText(i, "PatchServerName")) + @""""
-                            + @" PatchServerUrl=""" + Util.CheckXml(SSPatch.CellText(i, "PatchServerUrl")) + @""""
-                            + @" PatchServerDsn=""" + Util.CheckXml(SSPatch.CellText(i, "PatchServerDsn")) + @""""
-                            + @" DBType=""" + Util.CheckXml(SSPatch.CellText(i, "DBType")) + @""""
-                            + @" DisplayOrder=""" + Util.CheckXml(SSPatch.CellText(i, "DisplayOrder")) + @""""
-                            + @" Remark=""" + Util.CheckXml(SSPatch.CellText(i, "Remark")) + @""""
-                            + @" CustSeq=""" + SSPatch.CellText(i, "CustSeq") + @""""
-                            + @" IsVisible=""" + SSPatch.CellText(i, "IsVisible") + @""""
-                            + @"></DataBlock3>");
-                    }
-                }
-                #endregion
-            
                 #region SSDataSystem 에 대한 Xml 생성
 
                 for (int i = 0; i < SSDataSystem.DataRowCnt; i++)

@@ -793,7 +793,7 @@ namespace GarteLin.Minenor.Common
                     }
 
                     SSLicUserType.SetWorkingTag(i, "");
-                    SSLicUserType.SetText(i, "FullAccess", "1");
+                    SSLicUserType.SetText(i, "FullAccess", "0");
                     SSLicUserType.SetText(i, "EnablePgm", sb.ToString().TrimEnd(','));
                     SSLicUserType.SetText(i, "PgmCnt", intPgmCnt);
                     sb = null;
