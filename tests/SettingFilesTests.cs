@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using GarteLin.Minenor.Common;
 using Xunit;
@@ -97,6 +98,23 @@ namespace GenuineSetupTools.Tests
             Assert.Contains("ConnectionKey=\"SITE\"", Setting);
             Assert.Equal(1, m_Run.Sheet("SSSetting").DataRowCnt);
             Assert.Equal("SITE", m_Run.Sheet("SSSetting").CellText(0, "Alias"));
+        }
+
+        [Fact]
+        public void Save_IntoAMissingFolder_ReportsEachFileAndKeepsTheRowsTagged()
+        {
+            m_Run.SetText("txtXmlPath", Path.Combine(m_Dir, "missing"));
+            m_Run.Click(0, "btnXmlQuery");
+            ProgramRunner.UserEdit(m_Run.Sheet("SSSetting"), 0, "Alias", "SITE_OPER");
+            ProgramRunner.UserEdit(m_Run.Sheet("SSLoginInfo"), 0, "Name", "운영");
+            string[] tags = { m_Run.Sheet("SSSetting").GetWorkingTag(0), m_Run.Sheet("SSLoginInfo").GetWorkingTag(0) };
+            m_Run.Click(0, "btnSave");
+
+            // ServerInfo and LoginSetting say the error; the three sheets say it through SetSheetAfterSave
+            Assert.Equal(5, m_Run.Messages.Count);
+            Assert.Equal(3, m_Run.Messages.Count(m => m.StartsWith("저장시 오류가 발생하였습니다.\n")));
+            Assert.NotEqual("", tags[0]);
+            Assert.Equal(tags, new[] { m_Run.Sheet("SSSetting").GetWorkingTag(0), m_Run.Sheet("SSLoginInfo").GetWorkingTag(0) });
         }
 
         public void Dispose()

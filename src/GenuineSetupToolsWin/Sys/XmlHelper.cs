@@ -384,8 +384,9 @@ namespace GarteLin.Minenor.Common
                 Util.SetAttributeValue(doc, node, "NetTcpLoginUserDomain", Util.ToString(DSServerInfo.Tables[0].Rows[0]["NetTcpLoginUserDomain"]));
                 doc.Save(ServerInfoFileName);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -591,8 +592,10 @@ namespace GarteLin.Minenor.Common
                 
                 doc.Save(ServerSettingFileName);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // 저장하지 못한 행은 오류를 상태로 남겨 SetSheetAfterSave 가 알린다
+                foreach (DataRow dr in Util.ToTable(DSServerSetting).Rows) dr[1] = ex.Message;
             }
             finally
             {
@@ -718,8 +721,10 @@ namespace GarteLin.Minenor.Common
                 }
                 doc.Save(LoginInfoFileName);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // 저장하지 못한 행은 오류를 상태로 남겨 SetSheetAfterSave 가 알린다
+                foreach (DataRow dr in Util.ToTable(DSLoginInfo).Rows) dr[1] = ex.Message;
             }
             finally
             {
@@ -841,8 +846,10 @@ namespace GarteLin.Minenor.Common
                 }
                 doc.Save(LoginInfoDicFileName);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // 저장하지 못한 행은 오류를 상태로 남겨 SetSheetAfterSave 가 알린다
+                foreach (DataRow dr in Util.ToTable(DSLoginInfoDic).Rows) dr[1] = ex.Message;
             }
             finally
             {
@@ -938,8 +945,9 @@ namespace GarteLin.Minenor.Common
                 Util.SetElementValue(doc, node, "FileServerURL", Util.ToString(DSLoginSetting.Tables[0].Rows[0]["FileServerURL"]));
                 doc.Save(LoginSettingFileName);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
