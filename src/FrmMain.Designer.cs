@@ -391,7 +391,7 @@ namespace GarteLin.Minenor.Common
             this.SSLoginInfo.ActiveRowVisible = false;
             this.SSLoginInfo.AddRowsCount = 20;
             this.SSLoginInfo.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSLoginInfo)).BackColor = System.Drawing.Color.LightGray;
+            this.SSLoginInfo.BackColor = System.Drawing.Color.LightGray;
             this.SSLoginInfo.Caption = "";
             this.SSLoginInfo.ChangedColumnName = "";
             this.SSLoginInfo.ClickCol = -1;
@@ -496,9 +496,9 @@ namespace GarteLin.Minenor.Common
             this.SSLoginInfo.IsShiftKey = false;
             this.SSLoginInfo.KeyCode = 0;
             this.SSLoginInfo.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSLoginInfo)).Location = new System.Drawing.Point(6, 33);
+            this.SSLoginInfo.Location = new System.Drawing.Point(6, 33);
             this.SSLoginInfo.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSLoginInfo)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSLoginInfo.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSLoginInfo.MaxCols = 0;
             this.SSLoginInfo.MaxRows = 100;
             this.SSLoginInfo.menuErrorMessageViewVisible = false;
@@ -516,7 +516,7 @@ namespace GarteLin.Minenor.Common
             this.SSLoginInfo.menuSumVisible = false;
             this.SSLoginInfo.MergeColumns = "";
             this.SSLoginInfo.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSLoginInfo)).Name = "SSLoginInfo";
+            this.SSLoginInfo.Name = "SSLoginInfo";
             this.SSLoginInfo.NemberStartValue = 0;
             this.SSLoginInfo.NotNullCheck = false;
             this.SSLoginInfo.NumPointType = ".";
@@ -538,7 +538,7 @@ namespace GarteLin.Minenor.Common
             this.SSLoginInfo.SheetTotalType = 0;
             this.SSLoginInfo.SheetType = 73001;
             this.SSLoginInfo.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSLoginInfo)).Size = new System.Drawing.Size(855, 115);
+            this.SSLoginInfo.Size = new System.Drawing.Size(855, 115);
             this.SSLoginInfo.StartCol = 0;
             this.SSLoginInfo.StartRow = 0;
             this.SSLoginInfo.TabIndex = 1;
@@ -597,7 +597,7 @@ namespace GarteLin.Minenor.Common
             this.SSLogininfoLan.ActiveRowVisible = false;
             this.SSLogininfoLan.AddRowsCount = 20;
             this.SSLogininfoLan.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSLogininfoLan)).BackColor = System.Drawing.Color.LightGray;
+            this.SSLogininfoLan.BackColor = System.Drawing.Color.LightGray;
             this.SSLogininfoLan.Caption = "";
             this.SSLogininfoLan.ChangedColumnName = "";
             this.SSLogininfoLan.ClickCol = -1;
@@ -702,9 +702,9 @@ namespace GarteLin.Minenor.Common
             this.SSLogininfoLan.IsShiftKey = false;
             this.SSLogininfoLan.KeyCode = 0;
             this.SSLogininfoLan.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSLogininfoLan)).Location = new System.Drawing.Point(6, 152);
+            this.SSLogininfoLan.Location = new System.Drawing.Point(6, 152);
             this.SSLogininfoLan.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSLogininfoLan)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSLogininfoLan.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSLogininfoLan.MaxCols = 0;
             this.SSLogininfoLan.MaxRows = 100;
             this.SSLogininfoLan.menuErrorMessageViewVisible = false;
@@ -722,7 +722,7 @@ namespace GarteLin.Minenor.Common
             this.SSLogininfoLan.menuSumVisible = false;
             this.SSLogininfoLan.MergeColumns = "";
             this.SSLogininfoLan.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSLogininfoLan)).Name = "SSLogininfoLan";
+            this.SSLogininfoLan.Name = "SSLogininfoLan";
             this.SSLogininfoLan.NemberStartValue = 0;
             this.SSLogininfoLan.NotNullCheck = false;
             this.SSLogininfoLan.NumPointType = ".";
@@ -744,7 +744,7 @@ namespace GarteLin.Minenor.Common
             this.SSLogininfoLan.SheetTotalType = 0;
             this.SSLogininfoLan.SheetType = 73001;
             this.SSLogininfoLan.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSLogininfoLan)).Size = new System.Drawing.Size(855, 106);
+            this.SSLogininfoLan.Size = new System.Drawing.Size(855, 106);
             this.SSLogininfoLan.StartCol = 0;
             this.SSLogininfoLan.StartRow = 0;
             this.SSLogininfoLan.TabIndex = 1;
@@ -854,7 +854,7 @@ namespace GarteLin.Minenor.Common
             this.SSSetting.ActiveRowVisible = false;
             this.SSSetting.AddRowsCount = 20;
             this.SSSetting.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSSetting)).BackColor = System.Drawing.Color.LightGray;
+            this.SSSetting.BackColor = System.Drawing.Color.LightGray;
             this.SSSetting.Caption = "";
             this.SSSetting.ChangedColumnName = "";
             this.SSSetting.ClickCol = -1;
@@ -959,9 +959,9 @@ namespace GarteLin.Minenor.Common
             this.SSSetting.IsShiftKey = false;
             this.SSSetting.KeyCode = 0;
             this.SSSetting.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSSetting)).Location = new System.Drawing.Point(11, 42);
+            this.SSSetting.Location = new System.Drawing.Point(11, 42);
             this.SSSetting.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSSetting)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSSetting.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSSetting.MaxCols = 0;
             this.SSSetting.MaxRows = 100;
             this.SSSetting.menuErrorMessageViewVisible = false;
@@ -979,7 +979,7 @@ namespace GarteLin.Minenor.Common
             this.SSSetting.menuSumVisible = false;
             this.SSSetting.MergeColumns = "";
             this.SSSetting.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSSetting)).Name = "SSSetting";
+            this.SSSetting.Name = "SSSetting";
             this.SSSetting.NemberStartValue = 0;
             this.SSSetting.NotNullCheck = false;
             this.SSSetting.NumPointType = ".";
@@ -1001,7 +1001,7 @@ namespace GarteLin.Minenor.Common
             this.SSSetting.SheetTotalType = 0;
             this.SSSetting.SheetType = 73001;
             this.SSSetting.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSSetting)).Size = new System.Drawing.Size(850, 121);
+            this.SSSetting.Size = new System.Drawing.Size(850, 121);
             this.SSSetting.StartCol = 0;
             this.SSSetting.StartRow = 0;
             this.SSSetting.TabIndex = 1;
@@ -1470,7 +1470,7 @@ namespace GarteLin.Minenor.Common
             this.SSFileServer.ActiveRowVisible = false;
             this.SSFileServer.AddRowsCount = 20;
             this.SSFileServer.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSFileServer)).BackColor = System.Drawing.Color.LightGray;
+            this.SSFileServer.BackColor = System.Drawing.Color.LightGray;
             this.SSFileServer.Caption = "";
             this.SSFileServer.ChangedColumnName = "";
             this.SSFileServer.ClickCol = -1;
@@ -1575,9 +1575,9 @@ namespace GarteLin.Minenor.Common
             this.SSFileServer.IsShiftKey = false;
             this.SSFileServer.KeyCode = 0;
             this.SSFileServer.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSFileServer)).Location = new System.Drawing.Point(6, 15);
+            this.SSFileServer.Location = new System.Drawing.Point(6, 15);
             this.SSFileServer.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSFileServer)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSFileServer.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSFileServer.MaxCols = 0;
             this.SSFileServer.MaxRows = 100;
             this.SSFileServer.menuErrorMessageViewVisible = false;
@@ -1595,7 +1595,7 @@ namespace GarteLin.Minenor.Common
             this.SSFileServer.menuSumVisible = false;
             this.SSFileServer.MergeColumns = "";
             this.SSFileServer.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSFileServer)).Name = "SSFileServer";
+            this.SSFileServer.Name = "SSFileServer";
             this.SSFileServer.NemberStartValue = 0;
             this.SSFileServer.NotNullCheck = false;
             this.SSFileServer.NumPointType = ".";
@@ -1617,7 +1617,7 @@ namespace GarteLin.Minenor.Common
             this.SSFileServer.SheetTotalType = 0;
             this.SSFileServer.SheetType = 73001;
             this.SSFileServer.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSFileServer)).Size = new System.Drawing.Size(856, 97);
+            this.SSFileServer.Size = new System.Drawing.Size(856, 97);
             this.SSFileServer.StartCol = 0;
             this.SSFileServer.StartRow = 0;
             this.SSFileServer.TabIndex = 1;
@@ -1663,7 +1663,7 @@ namespace GarteLin.Minenor.Common
             this.SSDataSystem.ActiveRowVisible = false;
             this.SSDataSystem.AddRowsCount = 20;
             this.SSDataSystem.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSDataSystem)).BackColor = System.Drawing.Color.LightGray;
+            this.SSDataSystem.BackColor = System.Drawing.Color.LightGray;
             this.SSDataSystem.Caption = "";
             this.SSDataSystem.ChangedColumnName = "";
             this.SSDataSystem.ClickCol = -1;
@@ -1768,9 +1768,9 @@ namespace GarteLin.Minenor.Common
             this.SSDataSystem.IsShiftKey = false;
             this.SSDataSystem.KeyCode = 0;
             this.SSDataSystem.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSDataSystem)).Location = new System.Drawing.Point(6, 17);
+            this.SSDataSystem.Location = new System.Drawing.Point(6, 17);
             this.SSDataSystem.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSDataSystem)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSDataSystem.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSDataSystem.MaxCols = 0;
             this.SSDataSystem.MaxRows = 100;
             this.SSDataSystem.menuErrorMessageViewVisible = false;
@@ -1788,7 +1788,7 @@ namespace GarteLin.Minenor.Common
             this.SSDataSystem.menuSumVisible = false;
             this.SSDataSystem.MergeColumns = "";
             this.SSDataSystem.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSDataSystem)).Name = "SSDataSystem";
+            this.SSDataSystem.Name = "SSDataSystem";
             this.SSDataSystem.NemberStartValue = 0;
             this.SSDataSystem.NotNullCheck = false;
             this.SSDataSystem.NumPointType = ".";
@@ -1810,7 +1810,7 @@ namespace GarteLin.Minenor.Common
             this.SSDataSystem.SheetTotalType = 0;
             this.SSDataSystem.SheetType = 73001;
             this.SSDataSystem.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSDataSystem)).Size = new System.Drawing.Size(856, 108);
+            this.SSDataSystem.Size = new System.Drawing.Size(856, 108);
             this.SSDataSystem.StartCol = 0;
             this.SSDataSystem.StartRow = 0;
             this.SSDataSystem.TabIndex = 1;
@@ -1872,7 +1872,7 @@ namespace GarteLin.Minenor.Common
             this.SSDsn.ActiveRowVisible = false;
             this.SSDsn.AddRowsCount = 20;
             this.SSDsn.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSDsn)).BackColor = System.Drawing.Color.LightGray;
+            this.SSDsn.BackColor = System.Drawing.Color.LightGray;
             this.SSDsn.Caption = "";
             this.SSDsn.ChangedColumnName = "";
             this.SSDsn.ClickCol = -1;
@@ -1977,9 +1977,9 @@ namespace GarteLin.Minenor.Common
             this.SSDsn.IsShiftKey = false;
             this.SSDsn.KeyCode = 0;
             this.SSDsn.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSDsn)).Location = new System.Drawing.Point(6, 15);
+            this.SSDsn.Location = new System.Drawing.Point(6, 15);
             this.SSDsn.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSDsn)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSDsn.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSDsn.MaxCols = 0;
             this.SSDsn.MaxRows = 100;
             this.SSDsn.menuErrorMessageViewVisible = false;
@@ -1997,7 +1997,7 @@ namespace GarteLin.Minenor.Common
             this.SSDsn.menuSumVisible = false;
             this.SSDsn.MergeColumns = "";
             this.SSDsn.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSDsn)).Name = "SSDsn";
+            this.SSDsn.Name = "SSDsn";
             this.SSDsn.NemberStartValue = 0;
             this.SSDsn.NotNullCheck = false;
             this.SSDsn.NumPointType = ".";
@@ -2019,7 +2019,7 @@ namespace GarteLin.Minenor.Common
             this.SSDsn.SheetTotalType = 0;
             this.SSDsn.SheetType = 73001;
             this.SSDsn.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSDsn)).Size = new System.Drawing.Size(856, 118);
+            this.SSDsn.Size = new System.Drawing.Size(856, 118);
             this.SSDsn.StartCol = 0;
             this.SSDsn.StartRow = 0;
             this.SSDsn.TabIndex = 1;
@@ -2107,7 +2107,7 @@ namespace GarteLin.Minenor.Common
             this.SSPatch.ActiveRowVisible = false;
             this.SSPatch.AddRowsCount = 20;
             this.SSPatch.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSPatch)).BackColor = System.Drawing.Color.LightGray;
+            this.SSPatch.BackColor = System.Drawing.Color.LightGray;
             this.SSPatch.Caption = "";
             this.SSPatch.ChangedColumnName = "";
             this.SSPatch.ClickCol = -1;
@@ -2212,9 +2212,9 @@ namespace GarteLin.Minenor.Common
             this.SSPatch.IsShiftKey = false;
             this.SSPatch.KeyCode = 0;
             this.SSPatch.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSPatch)).Location = new System.Drawing.Point(9, 20);
+            this.SSPatch.Location = new System.Drawing.Point(9, 20);
             this.SSPatch.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSPatch)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSPatch.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSPatch.MaxCols = 0;
             this.SSPatch.MaxRows = 100;
             this.SSPatch.menuErrorMessageViewVisible = false;
@@ -2232,7 +2232,7 @@ namespace GarteLin.Minenor.Common
             this.SSPatch.menuSumVisible = false;
             this.SSPatch.MergeColumns = "";
             this.SSPatch.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSPatch)).Name = "SSPatch";
+            this.SSPatch.Name = "SSPatch";
             this.SSPatch.NemberStartValue = 0;
             this.SSPatch.NotNullCheck = false;
             this.SSPatch.NumPointType = ".";
@@ -2254,7 +2254,7 @@ namespace GarteLin.Minenor.Common
             this.SSPatch.SheetTotalType = 0;
             this.SSPatch.SheetType = 73001;
             this.SSPatch.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSPatch)).Size = new System.Drawing.Size(853, 94);
+            this.SSPatch.Size = new System.Drawing.Size(853, 94);
             this.SSPatch.StartCol = 0;
             this.SSPatch.StartRow = 0;
             this.SSPatch.TabIndex = 1;
@@ -2373,7 +2373,7 @@ namespace GarteLin.Minenor.Common
             this.SSLicUserCnt.ActiveRowVisible = false;
             this.SSLicUserCnt.AddRowsCount = 20;
             this.SSLicUserCnt.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSLicUserCnt)).BackColor = System.Drawing.Color.LightGray;
+            this.SSLicUserCnt.BackColor = System.Drawing.Color.LightGray;
             this.SSLicUserCnt.Caption = "";
             this.SSLicUserCnt.ChangedColumnName = "";
             this.SSLicUserCnt.ClickCol = -1;
@@ -2478,9 +2478,9 @@ namespace GarteLin.Minenor.Common
             this.SSLicUserCnt.IsShiftKey = false;
             this.SSLicUserCnt.KeyCode = 0;
             this.SSLicUserCnt.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSLicUserCnt)).Location = new System.Drawing.Point(12, 276);
+            this.SSLicUserCnt.Location = new System.Drawing.Point(12, 276);
             this.SSLicUserCnt.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSLicUserCnt)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSLicUserCnt.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSLicUserCnt.MaxCols = 0;
             this.SSLicUserCnt.MaxRows = 100;
             this.SSLicUserCnt.menuErrorMessageViewVisible = false;
@@ -2498,7 +2498,7 @@ namespace GarteLin.Minenor.Common
             this.SSLicUserCnt.menuSumVisible = false;
             this.SSLicUserCnt.MergeColumns = "";
             this.SSLicUserCnt.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSLicUserCnt)).Name = "SSLicUserCnt";
+            this.SSLicUserCnt.Name = "SSLicUserCnt";
             this.SSLicUserCnt.NemberStartValue = 0;
             this.SSLicUserCnt.NotNullCheck = false;
             this.SSLicUserCnt.NumPointType = ".";
@@ -2520,7 +2520,7 @@ namespace GarteLin.Minenor.Common
             this.SSLicUserCnt.SheetTotalType = 0;
             this.SSLicUserCnt.SheetType = 73001;
             this.SSLicUserCnt.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSLicUserCnt)).Size = new System.Drawing.Size(852, 146);
+            this.SSLicUserCnt.Size = new System.Drawing.Size(852, 146);
             this.SSLicUserCnt.StartCol = 0;
             this.SSLicUserCnt.StartRow = 0;
             this.SSLicUserCnt.TabIndex = 1;
@@ -2556,7 +2556,7 @@ namespace GarteLin.Minenor.Common
             this.SSLicUserType.ActiveRowVisible = false;
             this.SSLicUserType.AddRowsCount = 20;
             this.SSLicUserType.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSLicUserType)).BackColor = System.Drawing.Color.LightGray;
+            this.SSLicUserType.BackColor = System.Drawing.Color.LightGray;
             this.SSLicUserType.Caption = "";
             this.SSLicUserType.ChangedColumnName = "";
             this.SSLicUserType.ClickCol = -1;
@@ -2661,9 +2661,9 @@ namespace GarteLin.Minenor.Common
             this.SSLicUserType.IsShiftKey = false;
             this.SSLicUserType.KeyCode = 0;
             this.SSLicUserType.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSLicUserType)).Location = new System.Drawing.Point(13, 451);
+            this.SSLicUserType.Location = new System.Drawing.Point(13, 451);
             this.SSLicUserType.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSLicUserType)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSLicUserType.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSLicUserType.MaxCols = 0;
             this.SSLicUserType.MaxRows = 100;
             this.SSLicUserType.menuErrorMessageViewVisible = false;
@@ -2681,7 +2681,7 @@ namespace GarteLin.Minenor.Common
             this.SSLicUserType.menuSumVisible = false;
             this.SSLicUserType.MergeColumns = "";
             this.SSLicUserType.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSLicUserType)).Name = "SSLicUserType";
+            this.SSLicUserType.Name = "SSLicUserType";
             this.SSLicUserType.NemberStartValue = 0;
             this.SSLicUserType.NotNullCheck = false;
             this.SSLicUserType.NumPointType = ".";
@@ -2703,7 +2703,7 @@ namespace GarteLin.Minenor.Common
             this.SSLicUserType.SheetTotalType = 0;
             this.SSLicUserType.SheetType = 73001;
             this.SSLicUserType.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSLicUserType)).Size = new System.Drawing.Size(851, 149);
+            this.SSLicUserType.Size = new System.Drawing.Size(851, 149);
             this.SSLicUserType.StartCol = 0;
             this.SSLicUserType.StartRow = 0;
             this.SSLicUserType.TabIndex = 1;
@@ -2791,7 +2791,7 @@ namespace GarteLin.Minenor.Common
             this.SSLicDay.ActiveRowVisible = false;
             this.SSLicDay.AddRowsCount = 20;
             this.SSLicDay.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSLicDay)).BackColor = System.Drawing.Color.LightGray;
+            this.SSLicDay.BackColor = System.Drawing.Color.LightGray;
             this.SSLicDay.Caption = "";
             this.SSLicDay.ChangedColumnName = "";
             this.SSLicDay.ClickCol = -1;
@@ -2896,9 +2896,9 @@ namespace GarteLin.Minenor.Common
             this.SSLicDay.IsShiftKey = false;
             this.SSLicDay.KeyCode = 0;
             this.SSLicDay.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSLicDay)).Location = new System.Drawing.Point(8, 105);
+            this.SSLicDay.Location = new System.Drawing.Point(8, 105);
             this.SSLicDay.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSLicDay)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSLicDay.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSLicDay.MaxCols = 0;
             this.SSLicDay.MaxRows = 100;
             this.SSLicDay.menuErrorMessageViewVisible = false;
@@ -2916,7 +2916,7 @@ namespace GarteLin.Minenor.Common
             this.SSLicDay.menuSumVisible = false;
             this.SSLicDay.MergeColumns = "";
             this.SSLicDay.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSLicDay)).Name = "SSLicDay";
+            this.SSLicDay.Name = "SSLicDay";
             this.SSLicDay.NemberStartValue = 0;
             this.SSLicDay.NotNullCheck = false;
             this.SSLicDay.NumPointType = ".";
@@ -2938,7 +2938,7 @@ namespace GarteLin.Minenor.Common
             this.SSLicDay.SheetTotalType = 0;
             this.SSLicDay.SheetType = 73001;
             this.SSLicDay.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSLicDay)).Size = new System.Drawing.Size(856, 144);
+            this.SSLicDay.Size = new System.Drawing.Size(856, 144);
             this.SSLicDay.StartCol = 0;
             this.SSLicDay.StartRow = 0;
             this.SSLicDay.TabIndex = 1;
@@ -3220,7 +3220,7 @@ namespace GarteLin.Minenor.Common
             this.SSComDsn.ActiveRowVisible = false;
             this.SSComDsn.AddRowsCount = 20;
             this.SSComDsn.AutoResize = false;
-            ((System.Windows.Forms.Control)(this.SSComDsn)).BackColor = System.Drawing.Color.LightGray;
+            this.SSComDsn.BackColor = System.Drawing.Color.LightGray;
             this.SSComDsn.Caption = "";
             this.SSComDsn.ChangedColumnName = "";
             this.SSComDsn.ClickCol = -1;
@@ -3325,9 +3325,9 @@ namespace GarteLin.Minenor.Common
             this.SSComDsn.IsShiftKey = false;
             this.SSComDsn.KeyCode = 0;
             this.SSComDsn.Language = 1;
-            ((System.Windows.Forms.Control)(this.SSComDsn)).Location = new System.Drawing.Point(7, 16);
+            this.SSComDsn.Location = new System.Drawing.Point(7, 16);
             this.SSComDsn.LoginDate = "";
-            ((System.Windows.Forms.Control)(this.SSComDsn)).Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
+            this.SSComDsn.Margin = new System.Windows.Forms.Padding(41, 24, 41, 24);
             this.SSComDsn.MaxCols = 0;
             this.SSComDsn.MaxRows = 100;
             this.SSComDsn.menuErrorMessageViewVisible = false;
@@ -3345,7 +3345,7 @@ namespace GarteLin.Minenor.Common
             this.SSComDsn.menuSumVisible = false;
             this.SSComDsn.MergeColumns = "";
             this.SSComDsn.MergeRows = "";
-            ((System.Windows.Forms.Control)(this.SSComDsn)).Name = "SSComDsn";
+            this.SSComDsn.Name = "SSComDsn";
             this.SSComDsn.NemberStartValue = 0;
             this.SSComDsn.NotNullCheck = false;
             this.SSComDsn.NumPointType = ".";
@@ -3367,7 +3367,7 @@ namespace GarteLin.Minenor.Common
             this.SSComDsn.SheetTotalType = 0;
             this.SSComDsn.SheetType = 73001;
             this.SSComDsn.ShowInsertionRow = false;
-            ((System.Windows.Forms.Control)(this.SSComDsn)).Size = new System.Drawing.Size(856, 118);
+            this.SSComDsn.Size = new System.Drawing.Size(856, 118);
             this.SSComDsn.StartCol = 0;
             this.SSComDsn.StartRow = 0;
             this.SSComDsn.TabIndex = 1;
