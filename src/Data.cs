@@ -51,8 +51,8 @@ namespace GarteLin.Minenor.Common
 
         private static string m_RemoteAddress = string.Empty;
 
-        public static string AssablyDir { get; set; }
-        private static string m_assablyDir = string.Empty;
+        public static string AssemblyDir { get; set; }
+        private static string m_AssemblyDir = string.Empty;
 
         public static emumServiceType ServiceType { get; set; }
         private static emumServiceType m_ServiceType = emumServiceType.Wcf;
@@ -191,7 +191,7 @@ namespace GarteLin.Minenor.Common
         {
             if (m_BasSvc == null)
             {
-                m_BasSvc = new WCFBaseService(RemoteAddress, "GarteLin.Minenor.Common.BisBaseService", "GarteLin.Minenor.Common.BisBaseService", AssablyDir, ServiceType);
+                m_BasSvc = new WCFBaseService(RemoteAddress, "GarteLin.Minenor.Common.BisBaseService", "GarteLin.Minenor.Common.BisBaseService", AssemblyDir, ServiceType);
             }
 
             System.Text.StringBuilder sbQuery = new System.Text.StringBuilder(spName + " ");
@@ -214,7 +214,7 @@ namespace GarteLin.Minenor.Common
         {
             if (m_BasPatchSvc == null)
             {
-                m_BasPatchSvc = new WCFBaseService(RemoteAddressPatch, "GarteLin.Minenor.Common.BisBaseService", "GarteLin.Minenor.Common.BisBaseService", AssablyDir, ServiceType);
+                m_BasPatchSvc = new WCFBaseService(RemoteAddressPatch, "GarteLin.Minenor.Common.BisBaseService", "GarteLin.Minenor.Common.BisBaseService", AssemblyDir, ServiceType);
             }
 
             System.Text.StringBuilder sbQuery = new System.Text.StringBuilder(spName + " ");

@@ -97,7 +97,7 @@ namespace GarteLin.Minenor.Common
  
             Data.RemoteAddress = "http://devout.setupservice.example:8080/SetupSvc/";
             Data.RemoteAddressPatch = "http://patch.setupservice.example/setupsvc/";
-            Data.AssablyDir = @"D:\GarteLin\Bin\Common\Bis\";
+            Data.AssemblyDir = @"D:\GarteLin\Bin\Common\Bis\";
 
             Data.ServiceType = emumServiceType.CodeSentence;
         }
@@ -270,13 +270,13 @@ namespace GarteLin.Minenor.Common
         /// [운영패치서버]
         /// 일자 설정 조회
         /// </summary>
-        private DataRow PatchDateQuery(string chPatchDate, string chMail, string chPgmservice, string chMenu, string chUserConfig, string chMaster, string chGroup, string chSecu, string stgrMailServer, string strMailID, string strMailPwd, string strPatchDate, string strCustSeq)
+        private DataRow PatchDateQuery(string chPatchDate, string chMail, string chPgmservice, string chMenu, string chUserConfig, string chMaster, string chGroup, string chSecu, string strMailServer, string strMailID, string strMailPwd, string strPatchDate, string strCustSeq)
         {
             try
             {
                 SetConnectionString();
 
-                string[] strArray = { "P0", "1", "1", "1", strCustSeq, chPatchDate, chMail, chPgmservice, chMenu, chUserConfig, chMaster, chGroup, chSecu, stgrMailServer, strMailID, strMailPwd, strPatchDate };
+                string[] strArray = { "P0", "1", "1", "1", strCustSeq, chPatchDate, chMail, chPgmservice, chMenu, chUserConfig, chMaster, chGroup, chSecu, strMailServer, strMailID, strMailPwd, strPatchDate };
 
                 DataSet ds = Data.ExecuteCommandPatch(true, "_SCMSetup_WorkInfo", strArray, "", null, 30);
                 if (Util.ToTable(ds).Rows.Count > 1)
@@ -297,13 +297,13 @@ namespace GarteLin.Minenor.Common
         /// [운영패치서버]
         /// 일자 설정 저장
         /// </summary>
-        private DataRow PatchDateSave(string chPatchDate,string chMail, string chPgmservice, string chMenu, string chUserConfig, string chMaster, string chGroup, string chSecu,string stgrMailServer, string strMailID, string strMailPwd, string strPatchDate, string strCustSeq)
+        private DataRow PatchDateSave(string chPatchDate,string chMail, string chPgmservice, string chMenu, string chUserConfig, string chMaster, string chGroup, string chSecu,string strMailServer, string strMailID, string strMailPwd, string strPatchDate, string strCustSeq)
         {
             try
             {
                 SetConnectionString();
 
-                string[] strArray = { "P1", "1", "1", "1", strCustSeq, chPatchDate, chMail, chPgmservice, chMenu, chUserConfig, chMaster, chGroup, chSecu, stgrMailServer, strMailID, strMailPwd, strPatchDate };
+                string[] strArray = { "P1", "1", "1", "1", strCustSeq, chPatchDate, chMail, chPgmservice, chMenu, chUserConfig, chMaster, chGroup, chSecu, strMailServer, strMailID, strMailPwd, strPatchDate };
 
                 DataSet ds = Data.ExecuteCommandPatch(true, "_SCMSetup_WorkInfo", strArray, "", null, 30);
                 if (Util.SaveCheckMessage(Util.ToDataRow(ds)))
@@ -344,13 +344,13 @@ namespace GarteLin.Minenor.Common
         /// [운영서버]
         /// 일자 설정 저장
         /// </summary>
-        private DataSet SetWorkSiteOperSave(string chPatchDate, string chMail, string chPgmservice, string chMenu, string chUserConfig, string chMaster, string chGroup, string chSecu, string stgrMailServer, string strMailID, string strMailPwd, string strPatchDate, string strCustSeq)
+        private DataSet SetWorkSiteOperSave(string chPatchDate, string chMail, string chPgmservice, string chMenu, string chUserConfig, string chMaster, string chGroup, string chSecu, string strMailServer, string strMailID, string strMailPwd, string strPatchDate, string strCustSeq)
         {
             try
             {
                 SetConnectionString();
 
-                string[] strArray = { "W0", "1", "1", "1", strCustSeq, chPatchDate, chMail, chPgmservice, chMenu, chUserConfig, chMaster, chGroup, chSecu, stgrMailServer, strMailID, strMailPwd, strPatchDate };
+                string[] strArray = { "W0", "1", "1", "1", strCustSeq, chPatchDate, chMail, chPgmservice, chMenu, chUserConfig, chMaster, chGroup, chSecu, strMailServer, strMailID, strMailPwd, strPatchDate };
 
                 DataSet ds = Data.ExecuteCommand(true, "_SCMSetup_WorkInfo", strArray, "", null, 30);
                 if (Util.SaveCheckMessage(Util.ToDataRow(ds)))
@@ -367,13 +367,13 @@ namespace GarteLin.Minenor.Common
         /// [업무서버]
         /// 일자 설정 저장
         /// </summary>
-        private DataSet SetWorkSiteBizSave(string chPatchDate, string chMail, string chPgmservice, string chMenu, string chUserConfig, string chMaster, string chGroup, string chSecu, string stgrMailServer, string strMailID, string strMailPwd, string strPatchDate, string strCustSeq)
+        private DataSet SetWorkSiteBizSave(string chPatchDate, string chMail, string chPgmservice, string chMenu, string chUserConfig, string chMaster, string chGroup, string chSecu, string strMailServer, string strMailID, string strMailPwd, string strPatchDate, string strCustSeq)
         {
             try
             {
                 SetConnectionString();
 
-                string[] strArray = { "W1", "1", "1", "1", strCustSeq, chPatchDate, chMail, chPgmservice, chMenu, chUserConfig, chMaster, chGroup, chSecu, stgrMailServer, strMailID, strMailPwd, strPatchDate };
+                string[] strArray = { "W1", "1", "1", "1", strCustSeq, chPatchDate, chMail, chPgmservice, chMenu, chUserConfig, chMaster, chGroup, chSecu, strMailServer, strMailID, strMailPwd, strPatchDate };
 
                 DataSet ds = Data.ExecuteCommand(false, "_SCMSetup_WorkInfo", strArray, "", null, 30);
                 if (Util.SaveCheckMessage(Util.ToDataRow(ds)))
@@ -436,8 +436,8 @@ namespace GarteLin.Minenor.Common
             try
             {
                 SetConnectionString();
-                StringBuilder sbTest = new StringBuilder();
-                sbTest.Append("<ROOT>");
+                StringBuilder sbXml = new StringBuilder();
+                sbXml.Append("<ROOT>");
 
 
                 #region SSDsn 에 대한 Xml 생성
@@ -447,7 +447,7 @@ namespace GarteLin.Minenor.Common
                     string chStatus = SSDsn.GetWorkingTag(i);
                     if (chStatus != "")
                     {
-                        sbTest.Append(@"<DataBlock1 "
+                        sbXml.Append(@"<DataBlock1 "
                             + @" WorkingTag=""" + chStatus + @""""
                             + @" Status=""""" 
                             + @" OldCompanySeq=""" + SSDsn.CellText(i, "OldCompanySeq") + @""""
@@ -469,7 +469,7 @@ namespace GarteLin.Minenor.Common
                     string chStatus = SSFileServer.GetWorkingTag(i);
                     if (chStatus != "")
                     {
-                        sbTest.Append(@"<DataBlock2 "
+                        sbXml.Append(@"<DataBlock2 "
                             + @" WorkingTag=""" + chStatus + @""""
                             + @" Status=""""" 
                             + @" OldServerSeq=""" + SSFileServer.CellText(i, "OldServerSeq") + @""""
@@ -488,7 +488,7 @@ namespace GarteLin.Minenor.Common
                     string chStatus = SSPatch.GetWorkingTag(i);
                     if (chStatus != "")
                     {
-                        sbTest.Append(@"<DataBlock3 "
+                        sbXml.Append(@"<DataBlock3 "
                             + @" WorkingTag=""" + chStatus + @""""
                             + @" Status=""""" 
                             + @" OldPatchServerSeq=""" + SSPatch.CellText(i, "OldPatchServerSeq") + @""""
@@ -507,7 +507,7 @@ namespace GarteLin.Minenor.Common
                 #endregion
 
                 #region 사이트의 ComFIleUrl, SvcFileUrl 에 대한 Xml 생성
-                sbTest.Append(@"<DataBlock4 " 
+                sbXml.Append(@"<DataBlock4 " 
                             + @" WorkingTag=""U"""
                             + @" Status="""""
                             + @" CustSeq=""" + txtCTSeq.Text + @""""
@@ -523,7 +523,7 @@ namespace GarteLin.Minenor.Common
                     string chStatus = SSDataSystem.GetWorkingTag(i);
                     if (chStatus != "")
                     {
-                        sbTest.Append(@"<DataBlock5 "
+                        sbXml.Append(@"<DataBlock5 "
                             + @" WorkingTag=""" + chStatus + @""""
                             + @" Status=""""" 
                             + @" OldDsn=""" + Util.CheckXml(SSDataSystem.CellText(i, "OldDsn")) + @""""
@@ -542,9 +542,9 @@ namespace GarteLin.Minenor.Common
                 }
                 #endregion
 
-                sbTest.Append("</ROOT>");
+                sbXml.Append("</ROOT>");
 
-                string[] strArray = { "S0", "1", "1", "1", "0", txtCTSeq.Text, txtCTSeq.Text, sbTest.ToString() };
+                string[] strArray = { "S0", "1", "1", "1", "0", txtCTSeq.Text, txtCTSeq.Text, sbXml.ToString() };
 
                 return Data.ExecuteCommand(true, "_SCMSetup_Dsn", strArray, "", null, 30);
             }
@@ -559,8 +559,8 @@ namespace GarteLin.Minenor.Common
             try
             {
                 SetConnectionString();
-                StringBuilder sbTest = new StringBuilder();
-                sbTest.Append("<ROOT>");
+                StringBuilder sbXml = new StringBuilder();
+                sbXml.Append("<ROOT>");
 
                 #region SSPatch 에 대한 Xml 생성
 
@@ -569,7 +569,7 @@ namespace GarteLin.Minenor.Common
                     string chStatus = SSPatch.GetWorkingTag(i);
                     if (chStatus != "")
                     {
-                        sbTest.Append(@"<DataBlock3 "
+                        sbXml.Append(@"<DataBlock3 "
                             + @" WorkingTag=""" + chStatus + @""""
                             + @" Status=""""" 
                             + @" OldPatchServerSeq=""" + SSPatch.CellText(i, "OldPatchServerSeq") + @""""
@@ -587,8 +587,8 @@ namespace GarteLin.Minenor.Common
                 }
                 #endregion
 
-                sbTest.Append("</ROOT>");
-                string[] strArray = { "S1", "1", "1", "1", "0", txtCTSeq.Text, txtCTSeq.Text, sbTest.ToString() };
+                sbXml.Append("</ROOT>");
+                string[] strArray = { "S1", "1", "1", "1", "0", txtCTSeq.Text, txtCTSeq.Text, sbXml.ToString() };
 
                 return Data.ExecuteCommandMinenor(true, "_SCMSetup_Dsn", strArray, "", null, 30);
             }

@@ -113,7 +113,6 @@ namespace GarteLin.Minenor.Common
             if (!IsOffline)
             {
                 drMinenorCust = GetMinenorCustInfo(strSiteInit);
-                Util.ToString(drMinenorCust, "SiteInit");
             }
             // 일련번호 체크
             string strCustSeq = Util.ToZeroIsEmpty(Util.ToString(drCust, "CustSeq"));

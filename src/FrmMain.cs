@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 
 using System.Windows.Forms;
 using GarteLin.Minenor.Common.BaseInterface;
-using ABD = System.Data.SqlClient;
 namespace GarteLin.Minenor.Common
 {
     public partial class FrmMain : Form

@@ -123,7 +123,7 @@ namespace GarteLin.Minenor.Common
         {
             int intCnt = 0;
             IList<int> selectedRows = SS.SelectItems;
-            for (int ii = 0; ii < selectedRows.Count; ii=ii+1)
+            for (int ii = 0; ii < selectedRows.Count; ii++)
             {
                 SS.SetWorkingTag(selectedRows[ii], CONT.SS_DELETE);
                 intCnt++;
@@ -360,25 +360,25 @@ namespace GarteLin.Minenor.Common
         }
 
 
-        public static string CheckXml(string sbData)
+        public static string CheckXml(string strData)
         {
-            return sbData.Replace("&", "&amp;").Replace("\"", "&quot;").Replace("<", "&lt;");
+            return strData.Replace("&", "&amp;").Replace("\"", "&quot;").Replace("<", "&lt;");
         }
 
-        public static string EncryptData(EncryptType Type, string sbData)
+        public static string EncryptData(EncryptType Type, string strData)
         {
             try
             {
                 if (Type == Util.EncryptType.MinenorEncrypt)
                 {
                     StringEncoding oMask = new StringEncoding();
-                    return oMask.GetEncode(sbData);
+                    return oMask.GetEncode(strData);
                 }
                 else if (Type == Util.EncryptType.Des)
                 {
-                    if (sbData != string.Empty)
+                    if (strData != string.Empty)
                     {
-                        return Cryptography.DESEncrypt(sbData);
+                        return Cryptography.DESEncrypt(strData);
                     }
                     else
                     {
@@ -387,9 +387,9 @@ namespace GarteLin.Minenor.Common
                 }
                 else if (Type == Util.EncryptType.Hash)
                 {
-                    if (sbData != string.Empty)
+                    if (strData != string.Empty)
                     {
-                        return Cryptography.MD5HashCrypt(sbData);
+                        return Cryptography.MD5HashCrypt(strData);
                     }
                     else
                     {
@@ -397,7 +397,7 @@ namespace GarteLin.Minenor.Common
                     }
                 }
 
-                return sbData;
+                return strData;
             }
             catch (Exception ex)
             {
