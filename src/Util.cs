@@ -136,9 +136,9 @@ namespace GarteLin.Minenor.Common
         {
             for (int ii = (SS.DataRowCnt - 1); ii >= 0; ii--)
             {
-                if (Util.ToString(dtData.Rows[ii][1]) != CONT.RTNOK)
+                if (Util.ToString(dtData.Rows[ii][CONT.COLSTATUS]) != CONT.RTNOK)
                 {
-                    MessageBox.Show("저장시 오류가 발생하였습니다.\n" + Util.ToString(dtData.Rows[ii][1]));
+                    MessageBox.Show("저장시 오류가 발생하였습니다.\n" + Util.ToString(dtData.Rows[ii][CONT.COLSTATUS]));
                     return false;
                 }
 

@@ -536,9 +536,9 @@ namespace GarteLin.Minenor.Common
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     string WorkingTag = Util.GetWorkingTag(dt.Rows[i]);
-                    if (WorkingTag == "X" || WorkingTag == "D")
+                    if (WorkingTag == CONT.SS_CUT || WorkingTag == CONT.SS_DELETE)
                     {
-                        dt.Rows[i][1] = "OK";
+                        dt.Rows[i][CONT.COLSTATUS] = CONT.RTNOK;
                         continue;
                     }
 
@@ -557,8 +557,8 @@ namespace GarteLin.Minenor.Common
                         Util.SetAttributeValue(doc, node, "ConnectionString", str);
                     }
                     infoNode.AppendChild(node);
-                    dt.Rows[i][0] = "";
-                    dt.Rows[i][1] = "OK";
+                    dt.Rows[i][CONT.COLWORK] = CONT.SS_QUERY;
+                    dt.Rows[i][CONT.COLSTATUS] = CONT.RTNOK;
                 }
 
                 for (int i = 0; i < infoNode.ChildNodes.Count; i++)
@@ -595,7 +595,7 @@ namespace GarteLin.Minenor.Common
             catch (Exception ex)
             {
                 // 저장하지 못한 행은 오류를 상태로 남겨 SetSheetAfterSave 가 알린다
-                foreach (DataRow dr in Util.ToTable(DSServerSetting).Rows) dr[1] = ex.Message;
+                foreach (DataRow dr in Util.ToTable(DSServerSetting).Rows) dr[CONT.COLSTATUS] = ex.Message;
             }
             finally
             {
@@ -704,9 +704,9 @@ namespace GarteLin.Minenor.Common
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     string WorkingTag = Util.GetWorkingTag(dt.Rows[i]);
-                    if (WorkingTag == "X" || WorkingTag == "D")
+                    if (WorkingTag == CONT.SS_CUT || WorkingTag == CONT.SS_DELETE)
                     {
-                        dt.Rows[i][1] = "OK";
+                        dt.Rows[i][CONT.COLSTATUS] = CONT.RTNOK;
                         continue;
                     }
 
@@ -716,15 +716,15 @@ namespace GarteLin.Minenor.Common
                     Util.SetAttributeValue(doc, node, "url", Util.ToString(dt.Rows[i]["ServiceUrl"]));
                     Util.SetAttributeValue(doc, node, "FileServerURL", Util.ToString(dt.Rows[i]["FileServiceUrl"]));
                     infoNode.AppendChild(node);
-                    dt.Rows[i][0] = "";
-                    dt.Rows[i][1] = "OK";
+                    dt.Rows[i][CONT.COLWORK] = CONT.SS_QUERY;
+                    dt.Rows[i][CONT.COLSTATUS] = CONT.RTNOK;
                 }
                 doc.Save(LoginInfoFileName);
             }
             catch (Exception ex)
             {
                 // 저장하지 못한 행은 오류를 상태로 남겨 SetSheetAfterSave 가 알린다
-                foreach (DataRow dr in Util.ToTable(DSLoginInfo).Rows) dr[1] = ex.Message;
+                foreach (DataRow dr in Util.ToTable(DSLoginInfo).Rows) dr[CONT.COLSTATUS] = ex.Message;
             }
             finally
             {
@@ -831,9 +831,9 @@ namespace GarteLin.Minenor.Common
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     string WorkingTag = Util.GetWorkingTag(dt.Rows[i]);
-                    if (WorkingTag == "X" || WorkingTag == "D")
+                    if (WorkingTag == CONT.SS_CUT || WorkingTag == CONT.SS_DELETE)
                     {
-                        dt.Rows[i][1] = "OK";
+                        dt.Rows[i][CONT.COLSTATUS] = CONT.RTNOK;
                         continue;
                     }
 
@@ -841,15 +841,15 @@ namespace GarteLin.Minenor.Common
                     Util.SetAttributeValue(doc, node, "value", Util.ToString(dt.Rows[i]["Seq"]));
                     Util.SetAttributeValue(doc, node, "name", Util.ToString(dt.Rows[i]["Language"]));
                     infoNode.AppendChild(node);
-                    dt.Rows[i][0] = "";
-                    dt.Rows[i][1] = "OK";
+                    dt.Rows[i][CONT.COLWORK] = CONT.SS_QUERY;
+                    dt.Rows[i][CONT.COLSTATUS] = CONT.RTNOK;
                 }
                 doc.Save(LoginInfoDicFileName);
             }
             catch (Exception ex)
             {
                 // 저장하지 못한 행은 오류를 상태로 남겨 SetSheetAfterSave 가 알린다
-                foreach (DataRow dr in Util.ToTable(DSLoginInfoDic).Rows) dr[1] = ex.Message;
+                foreach (DataRow dr in Util.ToTable(DSLoginInfoDic).Rows) dr[CONT.COLSTATUS] = ex.Message;
             }
             finally
             {
