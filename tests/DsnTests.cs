@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GenuineSetupTools.Tests
 {
-    /// <summary>Tab 3: DSN, file server, patch server and data system rows (jobs 10-12), against the stand-ins.</summary>
+    /// <summary>Tab 3: DSN, file server, patch server and data system rows, against the stand-ins.</summary>
     public class DsnTests
     {
         private static string[] Keys(string database, string table, params string[] columns)

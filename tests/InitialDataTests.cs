@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GenuineSetupTools.Tests
 {
-    /// <summary>Tab 2: connections, customer and work steps (jobs 5-9), against the stand-ins.</summary>
+    /// <summary>Tab 2: connections, customer and work steps, against the stand-ins.</summary>
     public class InitialDataTests
     {
         private static DataRow[] Rows(string database, string table)

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace GenuineSetupTools.Tests
 {
-    /// <summary>Tab 4: new licence, write and log, read, cut (jobs 13-16), against the stand-ins.</summary>
+    /// <summary>Tab 4: new licence, write and log, read, cut, against the stand-ins.</summary>
     public class LicenseTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "setup-" + Guid.NewGuid().ToString("N"));

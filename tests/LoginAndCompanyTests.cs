@@ -4,7 +4,7 @@ using Xunit;
 
 namespace GenuineSetupTools.Tests
 {
-    /// <summary>Online login (job 1) and tab 5, companies (jobs 17-19), against the stand-ins.</summary>
+    /// <summary>Online login and tab 5, companies, against the stand-ins.</summary>
     public class LoginAndCompanyTests
     {
         private static string[] Companies(string database)

@@ -9,10 +9,6 @@ using GarteLin.Minenor.Common.Controls.FpSpread;
 
 namespace GenuineSetupTools.Tests
 {
-    /// <summary>
-    /// Drives FrmMain as Program.Main builds it: answers the login dialog and the message boxes
-    /// (OK to each, its text kept in Messages), and reaches the form's controls by their field names.
-    /// </summary>
     /// <summary>The stand-in servers (stubs/SetupSvcStub), started once in this process.</summary>
     public static class StandIn
     {
@@ -30,6 +26,10 @@ namespace GenuineSetupTools.Tests
         }
     }
 
+    /// <summary>
+    /// Drives FrmMain as Program.Main builds it: answers the login dialog and the message boxes
+    /// (OK to each, its text kept in Messages), and reaches the form's controls by their field names.
+    /// </summary>
     public class ProgramRunner : IDisposable
     {
         public readonly List<string> Messages = new List<string>();

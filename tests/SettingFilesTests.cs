@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GenuineSetupTools.Tests
 {
-    /// <summary>Tab 1: the server's setting files (jobs 2-4).</summary>
+    /// <summary>Tab 1: the server's setting files.</summary>
     public class SettingFilesTests : IDisposable
     {
         private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "setup-" + Guid.NewGuid().ToString("N"));

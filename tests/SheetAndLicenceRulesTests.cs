@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GenuineSetupTools.Tests
 {
-    /// <summary>The rules the save and licence jobs rest on.</summary>
+    /// <summary>The rules the saves and the licence file rest on.</summary>
     public class SheetAndLicenceRulesTests
     {
         [Fact]
