@@ -535,7 +535,7 @@ namespace GarteLin.Minenor.Common
                             + @" Uid=""" + Util.CheckXml(SSDataSystem.CellText(i, "Uid")) + @""""
                             + @" Pwd=""" + Util.CheckXml(SSDataSystem.CellText(i, "Pwd")) + @""""
                             + @" DBType=""" + Util.CheckXml(SSDataSystem.CellText(i, "DBType")) + @""""
-                            + @" Url=""" + SSDataSystem.CellText(i, "Url") + @""""
+                            + @" Url=""" + Util.CheckXml(SSDataSystem.CellText(i, "Url")) + @""""
                             + @" CustSeq=""" + SSDataSystem.CellText(i, "CustSeq") + @""""
                             + @"></DataBlock5>");
                     }

@@ -195,8 +195,8 @@ namespace GarteLin.Minenor.Common
         {
             try
             {
-                Query_Work();
-                MessageBox.Show("조회 되었습니다.");
+                if (Query_Work())
+                    MessageBox.Show("조회 되었습니다.");
             }
             catch (Exception ex)
             {
@@ -208,8 +208,8 @@ namespace GarteLin.Minenor.Common
         {
             try
             {
-                Save_Work();
-                MessageBox.Show("처리되었습니다.");
+                if (Save_Work())
+                    MessageBox.Show("처리되었습니다.");
             }
             catch (Exception ex)
             {
@@ -217,13 +217,13 @@ namespace GarteLin.Minenor.Common
             }
         }
 
-        private void Query_Work()
+        private bool Query_Work()
         {
             DataRow drSite = null;
 
             drSite = GetPatchWorkInfo(txtCTSeqMinenor.Text, txtPatchDate.Text);
             if (drSite == null)
-                return;
+                return false;
             txtPatchDate.Text = Util.ToString(drSite, "PatchDate");
             txtMasterSeq.Text = Util.ToString(drSite, "LoginSeq");
             if (txtMasterSeq.Text == string.Empty)
@@ -238,12 +238,13 @@ namespace GarteLin.Minenor.Common
             {
                 txtPatchDateMinenor.Text = string.Empty;
                 MessageBox.Show("패치서버에 적용시 오류가 발생하였습니다.");
-                return;
+                return false;
             }
             txtPatchDateMinenor.Text = Util.ToString(drPatch, "PatchDate");
+            return true;
         }
 
-        private void Save_Work()
+        private bool Save_Work()
         {
             string strPatchDate = Util.ToString(this.chkPatchDate.Checked);
             string strMaster = Util.ToString(this.chkMaster.Checked);
@@ -263,7 +264,7 @@ namespace GarteLin.Minenor.Common
                 {
                     txtPatchDateMinenor.Text = string.Empty;
                     MessageBox.Show("패치서버에 적용시 오류가 발생하였습니다.");
-                    return;
+                    return false;
                 }
                 txtPatchDateMinenor.Text = Util.ToString(drPatch, "PatchDate");
 
@@ -280,7 +281,7 @@ namespace GarteLin.Minenor.Common
                 txtWkUserID.Text = string.Empty;
                 txtWKPwd.Text = string.Empty;
                 MessageBox.Show("사이트 운영서버에 적용시 오류가 발생하였습니다.");
-                return;
+                return false;
             }
             if (dsTemp.Tables[4].Rows.Count > 0)
             {
@@ -298,9 +299,9 @@ namespace GarteLin.Minenor.Common
                 txtWKPwd.Text = string.Empty;
                
                 MessageBox.Show("사이트 운영서버에 적용시 오류가 발생하였습니다.");
-                return;
+                return false;
             }
-            
+            return true;
         }
 
         private void btnDSNQuery_Click(object sender, EventArgs e)

@@ -52,7 +52,7 @@ namespace GenuineSetupTools.Tests
                 Type(run.Sheet("SSDsn"), "CompanySeq", "5", "DBType", "1", "Dsn", "NEW_DSN");
                 Type(run.Sheet("SSFileServer"), "ServerSeq", "5", "ServerName", "새파일서버", "ServerAddr", "http://new/file");
                 Type(run.Sheet("SSPatch"), "PatchServerSeq", "5", "PatchServerName", "새패치", "CustSeq", "1", "IsVisible", "1");
-                Type(run.Sheet("SSDataSystem"), "Dsn", "NEW_DSN", "DBName", "new_db");
+                Type(run.Sheet("SSDataSystem"), "Dsn", "NEW_DSN", "DBName", "new_db", "Url", "http://new/ds?a=1&b=2");
                 run.Click(2, "btnDSNSave");
 
                 Assert.Equal("저장되었습니다.", run.Messages.Last());
@@ -60,7 +60,7 @@ namespace GenuineSetupTools.Tests
                 Assert.Contains("5:http://new/file", Keys("site_oper", "_TCAFileServer", "ServerSeq", "ServerAddr"));
                 Assert.Contains("5:새패치", Keys("site_oper", "_TCAPatchServer", "PatchServerSeq", "PatchServerName"));
                 Assert.Contains("5:새패치:1", Keys("dev_oper", "_TDEVPatchServer", "PatchServerSeq", "PatchServerName", "CustSeq"));
-                Assert.Contains("NEW_DSN:new_db", Keys("site_oper", "_TCADataSystem", "Dsn", "DBName"));
+                Assert.Contains("NEW_DSN:new_db:http://new/ds?a=1&b=2", Keys("site_oper", "_TCADataSystem", "Dsn", "DBName", "Url"));
 
                 var dsn = run.Sheet("SSDsn");
                 int row = dsn.DataRowCnt - 1;

@@ -82,9 +82,12 @@ namespace GenuineSetupTools.Tests
             using (var run = new ProgramRunner(offline: false, userID: "engineer", password: "setup"))
             {
                 run.Connect();
+                run.Get<CheckBox>("chkPatchDate").Checked = true;
+                run.Click(1, "btnWKSave");
+                Assert.Equal("패치서버에 적용시 오류가 발생하였습니다.", run.Messages.Last());
+
                 run.SetText("txtCTSeqMinenor", "77");
                 run.SetText("txtPatchDate", "20261201");
-                run.Get<CheckBox>("chkPatchDate").Checked = true;
                 run.Get<CheckBox>("chkMaster").Checked = true;
                 run.Click(1, "btnWKSave");
 
