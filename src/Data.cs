@@ -80,6 +80,7 @@ namespace GarteLin.Minenor.Common
 
             try
             {
+                if (m_ConnectionOper != null) { m_ConnectionOper.Dispose(); }
                 m_ConnectionOper = new SqlConnection(m_ConnectionStringOper);
                 m_ConnectionOper.Open();
                 
@@ -114,6 +115,7 @@ namespace GarteLin.Minenor.Common
 
             try
             {
+                if (m_ConnectionBiz != null) { m_ConnectionBiz.Dispose(); }
                 m_ConnectionBiz = new SqlConnection(m_ConnectionStringBiz);
                 m_ConnectionBiz.Open();
 
@@ -125,6 +127,28 @@ namespace GarteLin.Minenor.Common
             {
                 throw new Exception(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// 서비스의 결과를 ExecuteCommand 의 Fill 처럼 alias 이름(alias, alias1, ...)으로 dsKDataSet 에 담는다.
+        /// </summary>
+        private static DataSet ToKDataSet(DataSet dsResult, string alias, DataSet dsKDataSet)
+        {
+            if (alias != string.Empty)
+            {
+                for (int i = 0; i < dsResult.Tables.Count; i++)
+                {
+                    dsResult.Tables[i].TableName = alias + (i == 0 ? "" : i.ToString());
+                }
+            }
+
+            if (dsKDataSet == null)
+            {
+                return dsResult;
+            }
+
+            dsKDataSet.Merge(dsResult);
+            return dsKDataSet;
         }
         #endregion
 
@@ -207,7 +231,7 @@ namespace GarteLin.Minenor.Common
                 }
             }
 
-            return m_BasSvc.ExecuteDs((IsOper ? ConnectionStringDevOper : ConnectionStringDevBiz), sbQuery.ToString(), commandTimeout);
+            return ToKDataSet(m_BasSvc.ExecuteDs((IsOper ? ConnectionStringDevOper : ConnectionStringDevBiz), sbQuery.ToString(), commandTimeout), alias, dsKDataSet);
         }
 
         public static DataSet ExecuteCommandPatch(bool IsOper, string spName, string[] sqlParameters, string alias, DataSet dsKDataSet, int commandTimeout)
@@ -232,7 +256,7 @@ namespace GarteLin.Minenor.Common
 
             try
             {
-                return m_BasPatchSvc.ExecuteDs((IsOper ? ConnectionStringPatchOper : ConnectionStringPatchBiz), sbQuery.ToString(), commandTimeout);
+                return ToKDataSet(m_BasPatchSvc.ExecuteDs((IsOper ? ConnectionStringPatchOper : ConnectionStringPatchBiz), sbQuery.ToString(), commandTimeout), alias, dsKDataSet);
             }
             catch (Exception)
             {

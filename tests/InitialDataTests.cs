@@ -1,6 +1,9 @@
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using GarteLin.Minenor.Common;
 using Xunit;
 
 namespace GenuineSetupTools.Tests
@@ -30,6 +33,24 @@ namespace GenuineSetupTools.Tests
                 Assert.Equal("SITE", run.Get<ComboBox>("cboBizConninfo").SelectedItem);
                 Assert.Equal("SITE_OPER", run.Get<Label>("lblComComDB").Text);
                 Assert.Equal("SITE", run.Get<Label>("lblComBizDB").Text);
+            }
+        }
+
+        [Fact]
+        public void Connections_AnotherAliasClosesTheConnectionOfTheLastOne()
+        {
+            using (var run = new ProgramRunner())
+            {
+                run.Connect();
+                run.Click(1, "btnCTQuery");
+                var field = typeof(FrmMain).Assembly.GetType("GarteLin.Minenor.Common.Data").GetField("m_ConnectionOper", BindingFlags.NonPublic | BindingFlags.Static);
+                var last = (SqlConnection)field.GetValue(null);
+                Assert.Equal(ConnectionState.Open, last.State);
+
+                run.Get<ComboBox>("cboOperConninfo").SelectedItem = "SITE";
+                run.Click(1, "btnCTQuery");
+                Assert.NotSame(last, field.GetValue(null));
+                Assert.Equal(ConnectionState.Closed, last.State);
             }
         }
 
